@@ -13,7 +13,7 @@ namespace TaleWorlds.CampaignSystem
 }
 namespace TaleWorlds.CampaignSystem.SandBox.GameComponents
 {
-    public class DefaultClanFinanceModel { public virtual void CalculateClanIncome(Clan clan, ref ExplainedNumber goldChange, bool applyWithdrawals = false) { } }
+    public class DefaultClanFinanceModel { public virtual void CalculateClanIncome(Clan clan, ref ExplainedNumber goldChange, bool applyWithdrawals) { } }
 }
 namespace TaleWorlds.CampaignSystem.CharacterDevelopment.Managers
 {
