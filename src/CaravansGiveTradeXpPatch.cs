@@ -16,7 +16,7 @@ namespace CaravansGiveTradeXp
                 {
                     // Gold above 10,000 counts, a tenth of it as experience: 15,000 gold gives
                     // 500, while 10,009 gives 0 and skips the award.
-                    int num = (int)((mobileParty.PartyTradeGold - 10000) / 10);
+                    int num = (mobileParty.PartyTradeGold - 10000) / 10;
                     // Awarding only when withdrawals are applied keeps other calls to this
                     // calculation from granting experience each time.
                     if (num > 0 & applyWithdrawals)
