@@ -16,17 +16,17 @@ namespace CaravansGiveTradeXp
                 {
                     // Gold above 10,000 counts, a tenth of it as experience: 15,000 gold gives
                     // 500, while 10,009 gives 0 and skips the award.
-                    int num = (mobileParty.PartyTradeGold - 10000) / 10;
+                    int tradeXp = (mobileParty.PartyTradeGold - 10000) / 10;
                     // Awarding only when withdrawals are applied keeps other calls to this
                     // calculation from granting experience each time.
-                    if (num > 0 & applyWithdrawals)
+                    if (tradeXp > 0 & applyWithdrawals)
                     {
-                        SkillLevelingManager.OnTradeProfitMade(clan.Leader, num, false);
+                        SkillLevelingManager.OnTradeProfitMade(clan.Leader, tradeXp, false);
                         if(mobileParty.LeaderHero != null)
                         {
                             // Half the clan leader's share: 500 becomes 250, and integer division
                             // drops odd remainders.
-                            SkillLevelingManager.OnTradeProfitMade(mobileParty.LeaderHero, num/2, false);
+                            SkillLevelingManager.OnTradeProfitMade(mobileParty.LeaderHero, tradeXp/2, false);
                         }
                     }
                 }
