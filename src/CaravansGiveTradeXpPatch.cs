@@ -19,7 +19,7 @@ namespace CaravansGiveTradeXp
                     int tradeXp = (mobileParty.PartyTradeGold - 10000) / 10;
                     // Awarding only when withdrawals are applied keeps other calls to this
                     // calculation from granting experience each time.
-                    if (tradeXp > 0 & applyWithdrawals)
+                    if (tradeXp > 0 && applyWithdrawals)
                     {
                         SkillLevelingManager.OnTradeProfitMade(clan.Leader, tradeXp, false);
                         if(mobileParty.LeaderHero != null)
