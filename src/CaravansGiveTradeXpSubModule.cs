@@ -15,9 +15,9 @@ namespace CaravansGiveTradeXp
             {
                 new Harmony("com.modmaker.caravansgivetradexp.caravansgivetradexppatch").PatchAll();
             }
-            catch (Exception message)
+            catch (Exception exception)
             {
-                MessageBox.Show(message.ToString());
+                MessageBox.Show(exception.ToString());
             }
         }
     }
